@@ -1,0 +1,146 @@
+using System;
+using System.Linq;
+using System.Threading;
+using System.Runtime.ExceptionServices;
+using System.Runtime.InteropServices;
+
+using Print3d;
+
+using Capture = Print3d.Capture;
+using BP = Materialise.BuildProcessor;
+
+using msclr;
+
+namespace MachineService
+{
+    internal partial class MonitorBPConnection : IDisposable
+    {
+        public unsafe MonitorBPConnection(MachineCallbacks* ip_callbacks)
+        {
+            mp_callbacks = ip_callbacks;
+            mp_manager = null;
+            m_status = BPSStatus.NotRunning;
+            mp_lock_holder = new object();
+            m_need_to_stop_monitor = false;
+            m_monitor_thread = null;
+        }
+
+        public BPSStatus GetConnectionStatus()
+        {
+            BPSStatus t_status;
+            lock (mp_lock_holder)
+            {
+                t_status = m_status;
+            }
+            return t_status;
+        }
+
+        unsafe MachineCallbacks* mp_callbacks;
+        Manager mp_manager;
+        BPSStatus m_status;
+
+        object mp_lock_holder;
+        bool m_need_to_stop_monitor;
+        Thread m_monitor_thread;
+
+
+        public void _RemoveConnection()
+        {
+            if (mp_manager != null)
+            {
+                mp_manager.Disconnect();
+                // Clearing the reference makes repeated calls a no-op.
+                mp_manager = null;
+            }
+        }
+
+        void _BPAvailable()
+        {
+            _RemoveConnection();
+        }
+
+        void _BPUnavailable()
+        {
+            _RemoveConnection();
+        }
+
+        public void StartMonitor()
+        {
+            ThreadStart t_thread_start = new ThreadStart(_MonitorThread);
+            Thread t_thread = new Thread(t_thread_start);
+            // Stored before Start so StopMonitor can always Join it.
+            m_monitor_thread = t_thread;
+            t_thread.Start();
+        }
+
+        public void StopMonitor()
+        {
+            // Without a started thread, StopMonitor does nothing, so calling it twice or before
+            // StartMonitor is harmless.
+            if (!object.ReferenceEquals(m_monitor_thread, null))
+            {
+                lock (mp_lock_holder)
+                {
+                    m_need_to_stop_monitor = true;
+                }
+                // wait for thread to stop which will cause a disconnect
+                m_monitor_thread.Join();
+                m_monitor_thread = null;
+            }
+        }
+
+        public void _MonitorThread()
+        {
+            lock (mp_lock_holder)
+            {
+                // in case we got a stop event before the thread started
+                if (m_need_to_stop_monitor)
+                {
+                    // Even on this early exit any existing connection is dropped, so a stopped
+                    // monitor always ends disconnected.
+                    _RemoveConnection();
+                    return;
+                }
+            }
+
+            while (true)
+            {
+                _InitConnection();
+                // The connection is re-initialised on every pass, so a stop request is noticed at
+                // most one init plus about 100 ms after it is set.
+                Thread.Sleep(100);
+
+                lock (mp_lock_holder)
+                {
+                    if (m_need_to_stop_monitor)
+                    {
+                        // Dropping the connection here, on the worker and under the lock, means
+                        // the Join in StopMonitor returns only after the link is gone.
+                        _RemoveConnection();
+                        break;
+                    }
+                }
+            }
+        }
+
+        #region IDisposable Members
+
+        [HandleProcessCorruptedStateExceptions]
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        {
+            if (A_0)
+            {
+                _RemoveConnection();
+                return;
+            }
+            _RemoveConnection();
+        }
+
+        public void Dispose()
+        {
+            this.Dispose(true);
+            GC.SuppressFinalize(this);
+        }
+        #endregion
+    }
+}
