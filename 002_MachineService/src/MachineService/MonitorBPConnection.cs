@@ -6,11 +6,6 @@ using System.Runtime.InteropServices;
 
 using Print3d;
 
-using Capture = Print3d.Capture;
-using BP = Materialise.BuildProcessor;
-
-using msclr;
-
 namespace MachineService
 {
     internal partial class MonitorBPConnection : IDisposable
@@ -62,6 +57,31 @@ namespace MachineService
         void _BPUnavailable()
         {
             _RemoveConnection();
+        }
+
+        void _InitConnection()
+        {
+            lock (mp_lock_holder)
+            {
+                if (mp_manager == null)
+                {
+                    Manager t_manager = new Manager();
+                    t_manager.BPAvailable += _BPAvailable;
+                    t_manager.BPUnavailable += _BPUnavailable;
+                    // Stored before Connect, so an event raised as soon as the link is up finds
+                    // and drops it.
+                    mp_manager = t_manager;
+                    try
+                    {
+                        t_manager.Connect();
+                    }
+                    catch (InvalidOperationException)
+                    {
+                        mp_manager = null;
+                    }
+                }
+                m_status = mp_manager != null ? BPSStatus.Running : BPSStatus.NotRunning;
+            }
         }
 
         public void StartMonitor()
