@@ -49,4 +49,25 @@ public class MonitorBPConnectionTests
             Assert.Equal(BPSStatus.NotRunning, t_monitor.GetConnectionStatus());
         }
     }
+
+    [Fact]
+    public unsafe void DisposeStopsTheMonitor()
+    {
+        MachineCallbacks t_callbacks = new MachineCallbacks();
+        Manager.ServerRunning = false;
+        MonitorBPConnection t_monitor = new MonitorBPConnection(&t_callbacks);
+        t_monitor.StartMonitor();
+        t_monitor.Dispose();
+        try
+        {
+            Manager.ServerRunning = true;
+            Thread.Sleep(500);
+            Assert.Equal(BPSStatus.NotRunning, t_monitor.GetConnectionStatus());
+        }
+        finally
+        {
+            t_monitor.StopMonitor();
+            Manager.ServerRunning = false;
+        }
+    }
 }

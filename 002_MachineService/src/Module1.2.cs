@@ -40,14 +40,15 @@ internal partial class Module1
             return;
         }
 
-        string processId = Process.GetCurrentProcess().Id.ToString();
+        using Process t_process = Process.GetCurrentProcess();
+        string processId = t_process.Id.ToString();
         // Dictionary.Add throws if "ProcessIdentifier" is already present, so calling this twice
         // on the same set fails instead of overwriting.
         ip_dictionary.Add("ProcessIdentifier", processId);
 
         // MainModule can throw when the process's modules cannot be read; the id added above then
         // stays in the dictionary without a module name.
-        string moduleName = Process.GetCurrentProcess().MainModule.FileName;
+        string moduleName = t_process.MainModule.FileName;
         ip_dictionary.Add("ProcessModuleName", moduleName);
     }
 

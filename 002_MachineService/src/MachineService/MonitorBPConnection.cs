@@ -106,6 +106,7 @@ namespace MachineService
                 // wait for thread to stop which will cause a disconnect
                 m_monitor_thread.Join();
                 m_monitor_thread = null;
+                m_need_to_stop_monitor = false;
             }
         }
 
@@ -150,6 +151,7 @@ namespace MachineService
         {
             if (A_0)
             {
+                StopMonitor();
                 _RemoveConnection();
                 return;
             }
