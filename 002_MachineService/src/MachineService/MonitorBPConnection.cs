@@ -1,8 +1,5 @@
 using System;
-using System.Linq;
 using System.Threading;
-using System.Runtime.ExceptionServices;
-using System.Runtime.InteropServices;
 
 using Print3d;
 
@@ -86,8 +83,7 @@ namespace MachineService
 
         public void StartMonitor()
         {
-            ThreadStart t_thread_start = new ThreadStart(_MonitorThread);
-            Thread t_thread = new Thread(t_thread_start);
+            Thread t_thread = new Thread(_MonitorThread);
             // Stored before Start so StopMonitor can always Join it.
             m_monitor_thread = t_thread;
             t_thread.Start();
@@ -97,7 +93,7 @@ namespace MachineService
         {
             // Without a started thread, StopMonitor does nothing, so calling it twice or before
             // StartMonitor is harmless.
-            if (!object.ReferenceEquals(m_monitor_thread, null))
+            if (m_monitor_thread != null)
             {
                 lock (mp_lock_holder)
                 {
@@ -146,10 +142,9 @@ namespace MachineService
 
         #region IDisposable Members
 
-        [HandleProcessCorruptedStateExceptions]
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected virtual void Dispose(bool i_disposing)
         {
-            if (A_0)
+            if (i_disposing)
             {
                 StopMonitor();
                 _RemoveConnection();
