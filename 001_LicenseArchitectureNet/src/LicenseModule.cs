@@ -7,5 +7,5 @@ namespace LicenseArchitectureNet
     {
         public string ModuleName { get; set; }
         public string ModuleVersion { get; set; }
-    };
+    }
 }

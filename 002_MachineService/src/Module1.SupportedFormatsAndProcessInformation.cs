@@ -41,26 +41,23 @@ internal partial class Module1
         }
 
         using Process t_process = Process.GetCurrentProcess();
-        string processId = t_process.Id.ToString();
         // Dictionary.Add throws if "ProcessIdentifier" is already present, so calling this twice
         // on the same set fails instead of overwriting.
-        ip_dictionary.Add("ProcessIdentifier", processId);
+        ip_dictionary.Add("ProcessIdentifier", t_process.Id.ToString());
 
         // MainModule can throw when the process's modules cannot be read; the id added above then
         // stays in the dictionary without a module name.
-        string moduleName = t_process.MainModule.FileName;
-        ip_dictionary.Add("ProcessModuleName", moduleName);
+        ip_dictionary.Add("ProcessModuleName", t_process.MainModule.FileName);
     }
 
     internal static void AppendProcessInformation(JobInputRequestedEventArgs ip_args)
     {
-        // The object cast lets "as" accept any declared type of Parameters; if it is not a
-        // Dictionary<string, string>, null is passed and nothing is added.
-        AddProcessInformation((object)ip_args.Parameters as Dictionary<string, string>);
+        // If Parameters is not a Dictionary<string, string>, null is passed and nothing is added.
+        AddProcessInformation(ip_args.Parameters as Dictionary<string, string>);
     }
 
     internal static void AppendProcessInformation(JobOutputApplying ip_job)
     {
-        AddProcessInformation((object)ip_job.Parameters as Dictionary<string, string>);
+        AddProcessInformation(ip_job.Parameters as Dictionary<string, string>);
     }
 }

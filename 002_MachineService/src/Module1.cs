@@ -19,7 +19,7 @@ internal partial class Module1 {
         Print3d.Driver driver = ip_queue.Driver;
         // A queue with no driver cannot support job input/output, so this answers false instead of
         // throwing.
-        if ((object)driver == null) {
+        if (driver == null) {
             return false;
         }
         // The driver is refreshed as well, because its property list is read right after and could
